@@ -35,7 +35,7 @@ namespace GoogleDocsUploadGUI
 			if (UserName != string.Empty)
 				user = UserName;
 
-			if (Password != string.Empty)
+			if (Encryptor.Decrypt(key, Password) != string.Empty)
 				pass = new string('*', Encryptor.Decrypt(key, Password).Length);
 
 			if (FileName != string.Empty)
@@ -99,7 +99,7 @@ namespace GoogleDocsUploadGUI
 
 		private static string QuoteArgument(string value)
 		{
-			if (string.IsNullOrEmpty(value) || value.IndexOfAny(new char[] { ' ', '\t', '"' }) < 0)
+			if (value == null || (value != string.Empty && value.IndexOfAny(new char[] { ' ', '\t', '"' }) < 0))
 				return value;
 
 			StringBuilder sb = new StringBuilder("\"");

@@ -137,7 +137,7 @@ namespace GoogleDocsUploadGUI {
 			this.comboSameNames.Name = "comboSameNames";
 			this.comboSameNames.Size = new System.Drawing.Size(129, 20);
 			this.comboSameNames.TabIndex = 6;
-			this.comboSameNames.TextChanged += new System.EventHandler(this.textFilename_TextChanged);
+			this.comboSameNames.SelectedIndexChanged += new System.EventHandler(this.textFilename_TextChanged);
 			// 
 			// labelSameNames
 			// 

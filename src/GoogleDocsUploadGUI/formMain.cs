@@ -158,6 +158,7 @@ namespace GoogleDocsUploadGUI {
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void process_Exited(object sender, EventArgs e) {
+			((Process)sender).WaitForExit();
 			MethodInvoker invoker = delegate(){
 				Process process = (Process)sender;
 				process.Close();
