@@ -7,6 +7,7 @@ import java.io.IOException;
 import java.nio.file.Files;
 import java.nio.file.StandardCopyOption;
 import java.util.ArrayList;
+import java.util.Arrays;
 import java.util.List;
 
 public class GoogleDocsUpload {
@@ -48,6 +49,7 @@ public class GoogleDocsUpload {
 	static void uploadFolder(File folder, File target) throws IOException {
 		File[] files = folder.listFiles();
 		if (files == null) return;
+		Arrays.sort(files);
 		for (File f : files) {
 			if (!f.isDirectory()) upload(f, target);
 			else if (recursive) uploadFolder(f, withoutFolders ? target : new File(target, f.getName()));
