@@ -96,7 +96,7 @@ namespace GoogleDocsUploadGUI.Tests
 		}
 
 		[Fact]
-		public void ExecuteWithAnEmptyPasswordShowsTheRefusedLogin()
+		public void ExecuteWithAnEmptyPasswordShowsTheRefusedLoginAndWithoutJavaAnError()
 		{
 			Fill("taro", "", Path.Combine(folder, "key"));
 			Button execute = Get<Button>("buttonExecute");
@@ -104,6 +104,16 @@ namespace GoogleDocsUploadGUI.Tests
 			Gui.WaitFor(() => execute.Enabled);
 			Assert.Contains("Error: Login failed", Get<TextBox>("textResults").Text);
 			Assert.False(Directory.Exists(Path.Combine(folder, "google-docs")));
+
+			string path = Environment.GetEnvironmentVariable("PATH"), shown = null;
+			Environment.SetEnvironmentVariable("PATH", folder);
+			try {
+				Gui.Answer(execute.PerformClick, box => { shown = box.Text + ": " + Gui.Message(box); return Gui.Press(box, DialogResult.OK); });
+			} finally {
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+			Assert.Equal("エラー: javaを起動できません。", shown);
+			Assert.True(execute.Enabled && Get<TextBox>("textFilename").Enabled);
 		}
 
 		[Fact]

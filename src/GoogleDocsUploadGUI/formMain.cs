@@ -130,7 +130,16 @@ namespace GoogleDocsUploadGUI {
 			process.EnableRaisingEvents = true;
 			process.OutputDataReceived += new System.Diagnostics.DataReceivedEventHandler(process_OutputDataReceived);
 			process.Exited += new EventHandler(process_Exited);
-			process.Start();
+			try {
+				process.Start();
+			} catch (Win32Exception) {
+				// javaが起動できない場合はコントロールを戻す
+				MessageBox.Show(this, "javaを起動できません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				foreach (Control control in GetAllControls(this)) {
+					control.Enabled = true;
+				}
+				return;
+			}
 			process.BeginOutputReadLine();
 		}
 
