@@ -5,8 +5,8 @@
 # machine's own Java is registered under the version that `java -version` prints.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-out="$here/src/bin/Debug/net48"
-dotnet build "$here/src" --nologo -v quiet
+out="$here/src/GoogleDocsUploadGUI/bin/Debug/net48"
+dotnet build "$here/src/GoogleDocsUploadGUI" --nologo -v quiet
 sh "$here/stubs/google-docs-upload/build.sh" "$out" || echo "the stand-in jar was not built" >&2
 
 export MONO_REGISTRY_PATH="$out/registry"
