@@ -14,16 +14,13 @@ namespace GoogleDocsUploadGUI
 		{
 			if (o == null) return null;
 
-			object ret = null;
 			using (MemoryStream ms = new MemoryStream())
 			{
 				DataContractSerializer serializer = new DataContractSerializer(o.GetType());
 				serializer.WriteObject(ms, o);
 				ms.Position = 0;
-				ret = serializer.ReadObject(ms);
+				return serializer.ReadObject(ms) as T;
 			}
-
-			return ret as T;
 		}
 
 		protected bool Save<T>(string filename) where T : ConfigBase, new()

@@ -46,8 +46,7 @@ namespace GoogleDocsUploadGUI
 			r.IV = byteDest;
 
 			ICryptoTransform encryptTrans = r.CreateEncryptor();
-			string encrypt = Convert.ToBase64String(encryptTrans.TransformFinalBlock(byteSource, 0, byteSource.Length));
-			return encrypt;
+			return Convert.ToBase64String(encryptTrans.TransformFinalBlock(byteSource, 0, byteSource.Length));
 		}
 
 		public static string Decrypt(byte[] key, string value)
@@ -63,8 +62,7 @@ namespace GoogleDocsUploadGUI
 			r.IV = byteDest;
 
 			ICryptoTransform decrypt = r.CreateDecryptor();
-			string plainText = Encoding.ASCII.GetString(decrypt.TransformFinalBlock(byteSource, 0, byteSource.Length));
-			return plainText;
+			return Encoding.ASCII.GetString(decrypt.TransformFinalBlock(byteSource, 0, byteSource.Length));
 		}
 
 	}
