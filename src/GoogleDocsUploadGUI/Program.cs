@@ -29,7 +29,7 @@ namespace GoogleDocsUploadGUI
 			string jar_path = GetGoogleDocsUploadJarPath();
 			if (jar_path == null)
 			{
-				MessageBox.Show(string.Format(Profile.GoogleDocsUploadJar + "がみつかりません。"), "エラー",
+				MessageBox.Show(string.Format("{0}がみつかりません。", Profile.GoogleDocsUploadJar), "エラー",
 												   MessageBoxButtons.OK, MessageBoxIcon.Error);
 				prerequisite_missing = true;
 			}
@@ -48,7 +48,7 @@ namespace GoogleDocsUploadGUI
 			if (key == null)
 				return null;
 
-			Regex regex = new Regex(@"^([^_]+)", System.Text.RegularExpressions.RegexOptions.Compiled);
+			Regex regex = new Regex(@"^([^_]+)", RegexOptions.Compiled);
 			Version version = null;
 			foreach (string keyname in key.GetSubKeyNames())
 			{
@@ -66,7 +66,7 @@ namespace GoogleDocsUploadGUI
 
 		public static string GetGoogleDocsUploadJarPath()
 		{
-			string folder = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+			string folder = Path.GetDirectoryName(Application.ExecutablePath);
 			string[] files = Directory.GetFiles(folder, Profile.GoogleDocsUploadJar, SearchOption.TopDirectoryOnly);
 			if (files.Length > 0)
 				return files[0];

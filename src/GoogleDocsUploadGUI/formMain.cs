@@ -119,7 +119,7 @@ namespace GoogleDocsUploadGUI {
 			this.Log = new StringBuilder();
 			
 			// 標準出力の取得
-			System.Diagnostics.Process process = new System.Diagnostics.Process();
+			Process process = new Process();
 			process.StartInfo.FileName = "java";
 			process.StartInfo.Arguments = cmd;
 			process.StartInfo.WorkingDirectory = Path.GetDirectoryName(Application.ExecutablePath);
@@ -128,7 +128,7 @@ namespace GoogleDocsUploadGUI {
 			process.StartInfo.RedirectStandardInput = false;
 			process.StartInfo.RedirectStandardOutput = true;
 			process.EnableRaisingEvents = true;
-			process.OutputDataReceived += new System.Diagnostics.DataReceivedEventHandler(process_OutputDataReceived);
+			process.OutputDataReceived += new DataReceivedEventHandler(process_OutputDataReceived);
 			process.Exited += new EventHandler(process_Exited);
 			try {
 				process.Start();
