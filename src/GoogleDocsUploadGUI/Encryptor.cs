@@ -39,11 +39,11 @@ namespace GoogleDocsUploadGUI
 		{
 			MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 			byte[] byteSource = Encoding.ASCII.GetBytes(value);
-			byte[] byteDest = md5.ComputeHash(key);
+			byte[] iv = md5.ComputeHash(key);
 
 			RijndaelManaged r = new RijndaelManaged();
 			r.Key = key;
-			r.IV = byteDest;
+			r.IV = iv;
 
 			ICryptoTransform encryptTrans = r.CreateEncryptor();
 			return Convert.ToBase64String(encryptTrans.TransformFinalBlock(byteSource, 0, byteSource.Length));
@@ -55,11 +55,11 @@ namespace GoogleDocsUploadGUI
 
 			MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 			byte[] byteSource = Convert.FromBase64String(value);
-			byte[] byteDest = md5.ComputeHash(key);
+			byte[] iv = md5.ComputeHash(key);
 
 			RijndaelManaged r = new RijndaelManaged();
 			r.Key = key;
-			r.IV = byteDest;
+			r.IV = iv;
 
 			ICryptoTransform decrypt = r.CreateDecryptor();
 			return Encoding.ASCII.GetString(decrypt.TransformFinalBlock(byteSource, 0, byteSource.Length));
